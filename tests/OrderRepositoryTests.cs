@@ -28,16 +28,17 @@ public class OrderRepositoryTests
     {
         Add(1, 30);
         Add(2, 31);
-        Assert.Equal("1 2 City1 30 Name False;2 3 City2 31 Name True", Rows());
+        Add(3, 30.01m);
+        Assert.Equal("1 2 City1 30 Name False;2 3 City2 31 Name True;3 4 City3 30.01 Name True", Rows());
     }
 
     [Fact]
     public void UpdateChangesThatOrderAlone()
     {
         Add(1, 10);
-        Add(2, 20);
-        OrderRepository.Update(new EditableOrder { OrderID = 1, EmployeeID = 9, ShipCity = "Lyon", Freight = 40 });
-        Assert.Equal("1 9 Lyon 40 Name True;2 3 City2 20 Name False", Rows());
+        Add(2, 40);
+        OrderRepository.Update(new EditableOrder { OrderID = 2, EmployeeID = 9, ShipCity = "Lyon", Freight = 29.6m });
+        Assert.Equal("1 2 City1 10 Name False;2 9 Lyon 29.6 Name False", Rows());
     }
 
     [Fact]
